@@ -1,0 +1,20 @@
+/*
+ * Unity component whose Start and Update are empty, so it does nothing.
+ */
+using UnityEngine;
+
+public class PlayaArea_F : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start ()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update ()
+    {
+
+    }
+}

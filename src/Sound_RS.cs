@@ -1,0 +1,71 @@
+using UnityEngine;
+
+public class Sound_RS : MonoBehaviour {
+	 
+	/// <summary>
+	/// Static, so the setting survives scene loads. Start turns sound on only while this is still
+	/// false.
+	/// </summary>
+	public static bool Sound ;
+	private bool Is_SoundBtn ;
+	
+	public GUITexture Sound_Btn;
+	public Texture Sound_Off_Texture;
+	public Texture Sound_On_Texture;
+	 
+	// Use this for initialization
+	
+	void Start () {
+		
+		if(Sound){
+		}else{
+			Sound = true;
+			guiTexture.texture = Sound_On_Texture;
+			AudioListener.volume =1;
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if(Input.GetMouseButtonDown(0)){
+			MovementControl(Input.mousePosition);
+		}
+		if(Input.GetMouseButtonUp(0)){
+			MovementControl2(Input.mousePosition);
+		}
+		
+	}
+	
+	
+	void MovementControl (Vector2 position) {
+			
+		
+		if(Sound_Btn.GetScreenRect().Contains(position)){
+			Is_SoundBtn = true;
+		}
+	}
+	
+	void MovementControl2 (Vector2 position) {
+			
+		
+		// Toggles only when both the press and the release land on the button.
+		if(Sound_Btn.GetScreenRect().Contains(position) && Is_SoundBtn){
+			if(Sound){
+				
+				Sound= false;
+				
+				guiTexture.texture = Sound_Off_Texture;
+				AudioListener.volume = 0;
+			}else{
+				
+				Sound= true;
+				
+				guiTexture.texture = Sound_On_Texture;
+				AudioListener.volume = 1;
+			}
+		}
+		// Cleared on every release, so a press must start on the button again.
+		Is_SoundBtn = false;
+	}
+}
