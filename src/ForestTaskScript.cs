@@ -410,7 +410,7 @@ public class ForestTaskScript : MonoBehaviour
 			if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
 				Tex_Ankylosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Text_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
+				Tex_Apatosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Ankylosaurus.gameObject.SetActive (true);
 				Text_Ankylosaurus.text = "Kill\n5 X Ankylosaurus";
 				Text_Stegosaurus.gameObject.SetActive (true);
@@ -431,8 +431,8 @@ public class ForestTaskScript : MonoBehaviour
 			if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
 				Tex_Ankylosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Text_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Text_Apatosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
+				Tex_Apatosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
+				Tex_Bear.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Ankylosaurus.gameObject.SetActive (true);
 				Text_Ankylosaurus.text = "Kill\n5 X Ankylosaurus";
 				Text_Stegosaurus.gameObject.SetActive (true);
@@ -455,8 +455,8 @@ public class ForestTaskScript : MonoBehaviour
 			if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
 				Tex_Ankylosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Text_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Text_Apatosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
+				Tex_Apatosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
+				Tex_Cow.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Bear.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Ankylosaurus.gameObject.SetActive (true);
 				Text_Ankylosaurus.text = "Kill\n5 X Ankylosaurus";
