@@ -32,6 +32,7 @@ public static class Host
 		if (!registered)
 			Scenes.Register ();
 		registered = true;
+		hits = 0;
 		Player.Load ("Menu");
 	}
 
@@ -105,7 +106,7 @@ public static class Host
 		GameObject dino = GameObject.Find ("Dino");
 		GameObject other = GameObject.Find (name);
 		if (other == null) {
-			other = new GameObject (name + " " + ++hits);
+			other = new GameObject (name + ++hits);
 			other.tag = name;
 			other.AddComponent<Collider> ();
 			other.AddComponent<Animator> ();

@@ -19,11 +19,11 @@ namespace UnityEngine
 	{
 		internal static bool pointerHeld;
 		internal static Vector2 pointer;
-		internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode> ();
+		internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode> (), pressed = new HashSet<KeyCode> ();
 
 		static bool wasHeld, buttonDown, buttonUp;
 		static Vector2 lastPointer;
-		static HashSet<KeyCode> keysDown = new HashSet<KeyCode> (), lastHeld = new HashSet<KeyCode> ();
+		static HashSet<KeyCode> keysDown = new HashSet<KeyCode> ();
 		static Touch[] current = new Touch[0];
 
 		public static bool multiTouchEnabled;
@@ -60,9 +60,8 @@ namespace UnityEngine
 		{
 			buttonDown = pointerHeld && !wasHeld;
 			buttonUp = !pointerHeld && wasHeld;
-			keysDown = new HashSet<KeyCode> (held);
-			keysDown.ExceptWith (lastHeld);
-			lastHeld = new HashSet<KeyCode> (held);
+			keysDown = new HashSet<KeyCode> (pressed);
+			pressed.Clear ();
 			if (pointerHeld || buttonUp) {
 				Touch touch = new Touch ();
 				touch.position = pointer;

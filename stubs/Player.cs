@@ -120,7 +120,11 @@ namespace UnityEngine
 
 		public static void PointerUp () { Input.pointerHeld = false; }
 
-		public static void KeyDown (KeyCode key) { Input.held.Add (key); }
+		public static void KeyDown (KeyCode key)
+		{
+			Input.held.Add (key);
+			Input.pressed.Add (key);
+		}
 
 		public static void KeyUp (KeyCode key) { Input.held.Remove (key); }
 
