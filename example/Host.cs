@@ -77,7 +77,7 @@ public static class Host
 				break;
 			}
 		} catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException) {
-			Console.WriteLine ("cannot read command: " + line);
+			Console.WriteLine (line + ": " + e.Message);
 		}
 	}
 
@@ -104,6 +104,8 @@ public static class Host
 	static void Hit (string name)
 	{
 		GameObject dino = GameObject.Find ("Dino");
+		if (dino == null)
+			throw new ArgumentException ("no dinosaur in this scene");
 		GameObject other = GameObject.Find (name);
 		if (other == null) {
 			other = new GameObject (name + ++hits);

@@ -143,7 +143,7 @@ namespace UnityEngine
 		public static void Quit ()
 		{
 			foreach (MonoBehaviour b in behaviours.ToArray ())
-				if (b.awoken)
+				if (Runs (b))
 					Call (b, "OnApplicationQuit", null);
 			PlayerPrefs.Save ();
 		}
