@@ -191,9 +191,10 @@ namespace UnityEngine
 
 		internal static void Activated (GameObject go)
 		{
+			if (building != null)
+				return;
 			foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour> ())
-				if (building == null)
-					Awake (b);
+				Awake (b);
 			foreach (Transform child in go.transform.children.ToArray ())
 				Activated (child.gameObject);
 		}
