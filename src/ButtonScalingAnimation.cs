@@ -21,13 +21,13 @@ public class ButtonScalingAnimation : MonoBehaviour {
 		if(!GetComponent<SpriteRenderer>()){
 			
 			// Without a SpriteRenderer, x and y grow by 0.021 (1 becomes 1.021); with one, they
-			// grow by 0.053.
-			newScaleValue = scaleValue + new Vector3(0.021f,0.021f,this.transform.localScale.z);
+			// grow by 0.053. The depth stays as it is.
+			newScaleValue = scaleValue + new Vector3(0.021f,0.021f,0f);
 			
 		}
 		else{
 			
-			newScaleValue = scaleValue + new Vector3(0.053f,0.053f,this.transform.localScale.z);
+			newScaleValue = scaleValue + new Vector3(0.053f,0.053f,0f);
 			
 		}
 		

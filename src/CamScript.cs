@@ -37,6 +37,9 @@ public class CamScript : MonoBehaviour {
 
 	void Update()
 	{
+		// Before ButtonEventDown, so the press that ends the camera hints does not also pass the
+		// joystick hint.
+		TutorialTaps();
 		if(Input.GetMouseButtonDown(0))
 		{
 			ButtonEventDown(Input.mousePosition);
@@ -93,7 +96,10 @@ public class CamScript : MonoBehaviour {
 		}
 	}
 
-	void FixedUpdate()
+	/// <summary>
+	/// Called from Update, so the per-frame press is read once for every frame.
+	/// </summary>
+	void TutorialTaps()
 	{
 		switch (HelpPopUp.btnClick)
 		{

@@ -122,10 +122,12 @@ public class CityTaskScript : MonoBehaviour {
 		// The mission title only appears when no tutorial popup state is active. The panel and the
 		// dimming backdrop below are shown either way.
 		if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
+			Ttl_missions.gameObject.SetActive (true);
 			Ttl_missions.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 		}
 		// An alpha of 0.5 is the visible state throughout this script. An alpha of 0 is the hidden
 		// state that TaskOut uses.
+		PanelTask.gameObject.SetActive (true);
 		PanelTask.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 		// The backdrop uses a slightly lower alpha (0.4) than the panel, so the scene stays partly
 		// visible behind it.
@@ -154,21 +156,18 @@ public class CityTaskScript : MonoBehaviour {
 		Tex_People.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
 		Tex_Dumpster.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
 		Tex_Electricpole.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
-		// GUIText positions are in viewport space, where 0 to 1 is on screen, so 1.5 places the
-		// text off-screen. The texts are only activated later, never moved back, so their
-		// positions must be restored elsewhere before they can be seen again.
-		Text_Hydrant.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_ElectrcBox.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Tree.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_MailBox.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_HouseTrailer.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Vehicles.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_StreetLight.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_People.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Dumpster.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Electricpole.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		// The title and panel are deactivated here, while TaskIn only changes their color.
-		// Reactivating them is left to other code.
+		// The texts are deactivated, so AssignTask shows them again by activating them.
+		Text_Hydrant.gameObject.SetActive (false);
+		Text_ElectrcBox.gameObject.SetActive (false);
+		Text_Tree.gameObject.SetActive (false);
+		Text_MailBox.gameObject.SetActive (false);
+		Text_HouseTrailer.gameObject.SetActive (false);
+		Text_Vehicles.gameObject.SetActive (false);
+		Text_StreetLight.gameObject.SetActive (false);
+		Text_People.gameObject.SetActive (false);
+		Text_Dumpster.gameObject.SetActive (false);
+		Text_Electricpole.gameObject.SetActive (false);
+		// The title and panel are deactivated here, and TaskIn activates them again.
 		Ttl_missions.gameObject.SetActive (false);
 		PanelTask.gameObject.SetActive (false);
 		BlackPng.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
@@ -280,14 +279,12 @@ public class CityTaskScript : MonoBehaviour {
 			trayCountValues [0].guiText.text = ""+DinoCollider.myScript.Count_Vehicles +" / "+ Count_Vehicles;
 			trayCountValues [1].guiText.text = ""+DinoCollider.myScript.Count_Streetlight + " / "+Count_StreetLight;
 			trayCountValues [2].guiText.text = ""+DinoCollider.myScript.Count_People + " / "+Count_People;
-			trayCountValues [3].guiText.text = ""+DinoCollider.myScript.Count_Dumpster + " / "+Count_Dumpster;
-			trayCountValues [4].guiText.text = ""+DinoCollider.myScript.Count_Electricpole + " / "+Count_Electricpole;
+			trayCountValues [3].guiText.text = ""+DinoCollider.myScript.Count_Electricpole + " / "+Count_Electricpole;
 
 			trayTextures[0].GetComponent<GUITexture>().texture=targetsTextures[5];
 			trayTextures[1].GetComponent<GUITexture>().texture=targetsTextures[6];
 			trayTextures[2].GetComponent<GUITexture>().texture=targetsTextures[7];
-			trayTextures[3].GetComponent<GUITexture>().texture=targetsTextures[8];
-			trayTextures[4].GetComponent<GUITexture>().texture=targetsTextures[9];
+			trayTextures[3].GetComponent<GUITexture>().texture=targetsTextures[9];
 			break;
 
 		case 11:
@@ -381,14 +378,12 @@ public class CityTaskScript : MonoBehaviour {
 			trayCountValues [0].guiText.text = ""+DinoCollider.myScript.Count_Vehicles +" / "+ Count_Vehicles;
 			trayCountValues [1].guiText.text = ""+DinoCollider.myScript.Count_Streetlight + " / "+Count_StreetLight;
 			trayCountValues [2].guiText.text = ""+DinoCollider.myScript.Count_People + " / "+Count_People;
-			trayCountValues [3].guiText.text = ""+DinoCollider.myScript.Count_Dumpster + " / "+Count_Dumpster;
-			trayCountValues [4].guiText.text = ""+DinoCollider.myScript.Count_Electricpole + " / "+Count_Electricpole;
+			trayCountValues [3].guiText.text = ""+DinoCollider.myScript.Count_Electricpole + " / "+Count_Electricpole;
 
 			trayTextures[0].GetComponent<GUITexture>().texture=targetsTextures[5];
 			trayTextures[1].GetComponent<GUITexture>().texture=targetsTextures[6];
 			trayTextures[2].GetComponent<GUITexture>().texture=targetsTextures[7];
-			trayTextures[3].GetComponent<GUITexture>().texture=targetsTextures[8];
-			trayTextures[4].GetComponent<GUITexture>().texture=targetsTextures[9];
+			trayTextures[3].GetComponent<GUITexture>().texture=targetsTextures[9];
 			break;
 
 		case 21:
@@ -417,8 +412,8 @@ public class CityTaskScript : MonoBehaviour {
 			trayCountValues [0].guiText.text = ""+DinoCollider.myScript.Count_Vehicles +" / "+ Count_Vehicles;
 			trayCountValues [1].guiText.text = ""+DinoCollider.myScript.Count_Streetlight + " / "+Count_StreetLight;
 			trayCountValues [2].guiText.text = ""+DinoCollider.myScript.Count_People + " / "+Count_People;
-			// Levels 23 to 25 have no dumpster task, so slot 3 shows electric poles with icon
-			// index 9 instead of 8.
+			// Levels 10, 20 and 23 to 25 have no dumpster task, so slot 3 shows electric poles
+			// with icon index 9 instead of 8.
 			trayCountValues [3].guiText.text = ""+DinoCollider.myScript.Count_Electricpole + " / "+Count_Electricpole;
 
 			trayTextures[0].GetComponent<GUITexture>().texture=targetsTextures[5];
@@ -474,8 +469,7 @@ public class CityTaskScript : MonoBehaviour {
 			// stay at whatever alpha and active state they already had.
 			if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
 				Tex_Hydrant.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				// Texts hidden by TaskOut were moved off-screen, so activating them here does not
-				// bring them back on screen by itself.
+				// Texts hidden by TaskOut were deactivated, so activating them here shows them again.
 				Text_Hydrant.gameObject.SetActive (true);
 				Text_Hydrant.text = "Destroy 2X Hydrants";
 			}
@@ -566,7 +560,7 @@ public class CityTaskScript : MonoBehaviour {
 				Text_MailBox.gameObject.SetActive (true);
 				Text_MailBox.text = "Destroy\n2X MailBox";
 				Text_HouseTrailer.gameObject.SetActive (true);
-				Text_HouseTrailer.text = "Destroy\n3X MailBox";
+				Text_HouseTrailer.text = "Destroy\n3X HouseTrailer";
 			}
 			// Here, 5 + 2 + 2 + 2 + 3 = 14.
 			TargetCount = 14;
@@ -655,16 +649,13 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Vehicles.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_StreetLight.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_People.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Tex_Dumpster.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Electricpole.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
 				Text_StreetLight.text = "Destroy\n5 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
-				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_People.text = "Destroy\n2 X People";
 				Text_Electricpole.gameObject.SetActive (true);
 				Text_Electricpole.text = "Destroy\n5 X Electricpole";
 			}
@@ -683,7 +674,7 @@ public class CityTaskScript : MonoBehaviour {
 			if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
 				Tex_Hydrant.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Hydrant.gameObject.SetActive (true);
-				Text_Hydrant.text = "Destroy 5X Hydrants";
+				Text_Hydrant.text = "Destroy 10X Hydrants";
 			}
 			// For level 11, TargetCount equals the hydrant count of 10.
 			TargetCount = 10;
@@ -698,9 +689,9 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Hydrant.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_ElectrcBox.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Hydrant.gameObject.SetActive (true);
-				Text_Hydrant.text = "Destroy\n5X Hydrants";
+				Text_Hydrant.text = "Destroy\n10X Hydrants";
 				Text_ElectrcBox.gameObject.SetActive (true);
-				Text_ElectrcBox.text = "Destroy\n2X ElectrcBoxs";
+				Text_ElectrcBox.text = "Destroy\n5X ElectrcBoxs";
 			}
 			TargetCount = 15;
 		}
@@ -716,11 +707,11 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_ElectrcBox.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Tree.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Hydrant.gameObject.SetActive (true);
-				Text_Hydrant.text = "Destroy\n5X Hydrants";
+				Text_Hydrant.text = "Destroy\n10X Hydrants";
 				Text_ElectrcBox.gameObject.SetActive (true);
-				Text_ElectrcBox.text = "Destroy\n2X ElectrcBoxs";
+				Text_ElectrcBox.text = "Destroy\n5X ElectrcBoxs";
 				Text_Tree.gameObject.SetActive (true);
-				Text_Tree.text = "Destroy\n2X Trees";
+				Text_Tree.text = "Destroy\n5X Trees";
 			}
 			// Here, 10 + 5 + 5 = 20.
 			TargetCount = 20;
@@ -739,13 +730,13 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Tree.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_MailBox.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Hydrant.gameObject.SetActive (true);
-				Text_Hydrant.text = "Destroy\n5X Hydrants";
+				Text_Hydrant.text = "Destroy\n10X Hydrants";
 				Text_ElectrcBox.gameObject.SetActive (true);
-				Text_ElectrcBox.text = "Destroy\n2X ElectrcBoxs";
+				Text_ElectrcBox.text = "Destroy\n5X ElectrcBoxs";
 				Text_Tree.gameObject.SetActive (true);
-				Text_Tree.text = "Destroy\n2X Trees";
+				Text_Tree.text = "Destroy\n5X Trees";
 				Text_MailBox.gameObject.SetActive (true);
-				Text_MailBox.text = "Destroy\n2X MailBox";
+				Text_MailBox.text = "Destroy\n5X MailBox";
 			}
 			// Here, 10 + 5 + 5 + 5 = 25.
 			TargetCount = 25;
@@ -766,7 +757,7 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_MailBox.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_HouseTrailer.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Hydrant.gameObject.SetActive (true);
-				Text_Hydrant.text = "Destroy\n5X Hydrants";
+				Text_Hydrant.text = "Destroy\n10X Hydrants";
 				Text_ElectrcBox.gameObject.SetActive (true);
 				Text_ElectrcBox.text = "Destroy\n2X ElectrcBoxs";
 				Text_Tree.gameObject.SetActive (true);
@@ -774,9 +765,9 @@ public class CityTaskScript : MonoBehaviour {
 				Text_MailBox.gameObject.SetActive (true);
 				Text_MailBox.text = "Destroy\n2X MailBox";
 				Text_HouseTrailer.gameObject.SetActive (true);
-				Text_HouseTrailer.text = "Destroy\n3X MailBox";
+				Text_HouseTrailer.text = "Destroy\n3X HouseTrailer";
 			}
-			TargetCount = 16;
+			TargetCount = 19;
 		}
 
 		else if (CurrentLevel == 16) {
@@ -822,7 +813,7 @@ public class CityTaskScript : MonoBehaviour {
 				Text_StreetLight.gameObject.SetActive (true);
 				Text_StreetLight.text = "Destroy\n5 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
+				Text_People.text = "Destroy\n2 X People";
 			}
 			TargetCount = 12;
 		}
@@ -844,9 +835,9 @@ public class CityTaskScript : MonoBehaviour {
 				Text_StreetLight.gameObject.SetActive (true);
 				Text_StreetLight.text = "Destroy\n5 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
+				Text_People.text = "Destroy\n2 X People";
 				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_Dumpster.text = "Destroy\n2 X Dumpster";
 			}
 			TargetCount = 14;
 		}
@@ -862,20 +853,17 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Vehicles.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_StreetLight.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_People.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Tex_Dumpster.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Electricpole.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
 				Text_StreetLight.text = "Destroy\n5 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
-				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_People.text = "Destroy\n7 X People";
 				Text_Electricpole.gameObject.SetActive (true);
-				Text_Electricpole.text = "Destroy\n5 X Electricpole";
+				Text_Electricpole.text = "Destroy\n10 X Electricpole";
 			}
-			TargetCount = 17;
+			TargetCount = 27;
 		}
 
 		else if (CurrentLevel == 21) {
@@ -891,11 +879,11 @@ public class CityTaskScript : MonoBehaviour {
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
-				Text_StreetLight.text = "Destroy\n5 X StreetLight";
+				Text_StreetLight.text = "Destroy\n10 X StreetLight";
 				Text_People.gameObject.SetActive (true);
 				Text_People.text = "Destroy\n5 X People";
 			}
-			TargetCount = 15;
+			TargetCount = 20;
 		}
 
 		else if (CurrentLevel == 22) {
@@ -913,11 +901,11 @@ public class CityTaskScript : MonoBehaviour {
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
-				Text_StreetLight.text = "Destroy\n5 X StreetLight";
+				Text_StreetLight.text = "Destroy\n10 X StreetLight";
 				Text_People.gameObject.SetActive (true);
 				Text_People.text = "Destroy\n5 X People";
 				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_Dumpster.text = "Destroy\n10 X Dumpster";
 			}
 			// Here, 5 + 10 + 5 + 10 = 30.
 			TargetCount = 30;
@@ -934,18 +922,15 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Vehicles.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_StreetLight.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_People.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Tex_Dumpster.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Electricpole.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
-				Text_StreetLight.text = "Destroy\n5 X StreetLight";
+				Text_StreetLight.text = "Destroy\n10 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
-				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_People.text = "Destroy\n7 X People";
 				Text_Electricpole.gameObject.SetActive (true);
-				Text_Electricpole.text = "Destroy\n5 X Electricpole";
+				Text_Electricpole.text = "Destroy\n15 X Electricpole";
 			}
 			// Here, 5 + 10 + 7 + 15 = 37.
 			TargetCount = 37;
@@ -962,18 +947,15 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Vehicles.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_StreetLight.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_People.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Tex_Dumpster.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Electricpole.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
-				Text_StreetLight.text = "Destroy\n5 X StreetLight";
+				Text_StreetLight.text = "Destroy\n15 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
-				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_People.text = "Destroy\n7 X People";
 				Text_Electricpole.gameObject.SetActive (true);
-				Text_Electricpole.text = "Destroy\n5 X Electricpole";
+				Text_Electricpole.text = "Destroy\n20 X Electricpole";
 			}
 			// Here, 5 + 15 + 7 + 20 = 47.
 			TargetCount = 47;
@@ -990,18 +972,15 @@ public class CityTaskScript : MonoBehaviour {
 				Tex_Vehicles.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_StreetLight.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_People.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Tex_Dumpster.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Electricpole.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Vehicles.gameObject.SetActive (true);
 				Text_Vehicles.text = "Destroy\n5 X Vehicles";
 				Text_StreetLight.gameObject.SetActive (true);
-				Text_StreetLight.text = "Destroy\n5 X StreetLight";
+				Text_StreetLight.text = "Destroy\n25 X StreetLight";
 				Text_People.gameObject.SetActive (true);
-				Text_People.text = "Destroy\n5 X People";
-				Text_Dumpster.gameObject.SetActive (true);
-				Text_Dumpster.text = "Destroy\n5 X Dumpster";
+				Text_People.text = "Destroy\n7 X People";
 				Text_Electricpole.gameObject.SetActive (true);
-				Text_Electricpole.text = "Destroy\n5 X Electricpole";
+				Text_Electricpole.text = "Destroy\n25 X Electricpole";
 			}
 			// Here, 5 + 25 + 7 + 25 = 62, and the level has 600 seconds to reach it.
 			TargetCount = 62;

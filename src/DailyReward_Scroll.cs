@@ -90,9 +90,9 @@ public class DailyReward_Scroll : MonoBehaviour
 				Offset *= 0.75f;
 			}
 			DragableObj.transform.position = new Vector3(Offset * (float)SpeedScroll + DragableObj.transform.position.x, DragableObj.transform.position.y, DragableObj.transform.position.z);
-			if (ScrollerObj.transform.localPosition.x >= 0.35f && ScrollerObj.transform.position.x <= 0.58f)
+			if (ScrollerObj.transform.position.x >= 0.35f && ScrollerObj.transform.position.x <= 0.58f)
 			{
-				ScrollerObj.transform.localPosition = new Vector3(Offset * -0.65f + ScrollerObj.transform.position.x, ScrollerObj.transform.position.y, ScrollerObj.transform.position.z);
+				ScrollerObj.transform.position = new Vector3(Offset * -0.65f + ScrollerObj.transform.position.x, ScrollerObj.transform.position.y, ScrollerObj.transform.position.z);
 			}
 			// Passing Maxlimit (smaller x) pulls the strip back at rate 12·deltaTime and eases the
 			// scroll bar toward x 0.59; Minlimit mirrors this with x 0.36.

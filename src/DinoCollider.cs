@@ -171,8 +171,8 @@ public class DinoCollider : MonoBehaviour {
 		if((Obj.gameObject.tag == "Tree_Tall")){
 			if(Obj.gameObject.GetComponent<Rigidbody>() == null){
 				ScoreInGame = ScoreInGame + 8;
-				ForceObj(20f , Obj.gameObject);
 				Count_Tree++ ;
+				ForceObj(20f , Obj.gameObject);
 				if((CityTaskScript.myScript.Count_Tree > 0) && (Count_Tree <= CityTaskScript.myScript.Count_Tree)){
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
@@ -202,8 +202,8 @@ public class DinoCollider : MonoBehaviour {
 		if((Obj.gameObject.tag == "Home_Container")){
 			if(Obj.gameObject.GetComponent<Rigidbody>() == null){
 				ScoreInGame = ScoreInGame + 15;
-				ForceObj(15f , Obj.gameObject);
 				Count_HouserTrailer++ ;
+				ForceObj(15f , Obj.gameObject);
 				if((CityTaskScript.myScript.Count_HouseTrailer > 0) && (Count_HouserTrailer <= CityTaskScript.myScript.Count_HouseTrailer)){
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
@@ -240,8 +240,8 @@ public class DinoCollider : MonoBehaviour {
 
 		if((Obj.gameObject.tag == "GarbageCan")){
 			if(Obj.gameObject.GetComponent<Rigidbody>() == null){
-				ForceObj(30f, Obj.gameObject);
 				ScoreInGame = ScoreInGame + 3;
+				ForceObj(30f, Obj.gameObject);
 	
 			}
 
@@ -260,9 +260,9 @@ public class DinoCollider : MonoBehaviour {
 
 		if((Obj.gameObject.tag == "Electric_Boxes")){
 			if(Obj.gameObject.GetComponent<Rigidbody>() == null){
-				ForceObj(45f , Obj.gameObject);
 				Count_ElectroBox++;
 				ScoreInGame = ScoreInGame + 5;
+				ForceObj(45f , Obj.gameObject);
 				if((CityTaskScript.myScript.Count_ElectrcBox > 0) && (Count_ElectroBox <= CityTaskScript.myScript.Count_ElectrcBox)){
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
@@ -289,8 +289,8 @@ public class DinoCollider : MonoBehaviour {
 		}
 		if((Obj.gameObject.tag == "Bench")){
 			if(Obj.gameObject.GetComponent<Rigidbody>() == null){
-				ForceObj(30f, Obj.gameObject);
 				ScoreInGame = ScoreInGame + 4;
+				ForceObj(30f, Obj.gameObject);
 
 			}
 
@@ -358,8 +358,8 @@ public class DinoCollider : MonoBehaviour {
 
 
 
-		// People are not passed to ForceObj. This branch adds no Rigidbody, leaves the tag
-		// unchanged and skips TargetCheck and the saved level score.
+		// People are not passed to ForceObj. This branch adds no Rigidbody and skips the saved
+		// level score; it retags the person so a later touch scores nothing, and runs TargetCheck.
 		if((Obj.gameObject.tag == "People")){
 			if(Obj.gameObject.GetComponent<Rigidbody>() == null)
 			{
@@ -385,6 +385,10 @@ public class DinoCollider : MonoBehaviour {
 
 				if((CityTaskScript.myScript.Count_People > 0) && (Count_People <= CityTaskScript.myScript.Count_People )){
 					CityTaskScript.myScript.TargetCountDone ++ ;
+				}
+				Obj.gameObject.tag = "Untagged" ;
+				if(PlayerPrefs.GetInt(MyGameprefs.GameMode) != 1){
+					TargetCheck();
 				}
 
 

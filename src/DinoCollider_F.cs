@@ -61,18 +61,6 @@ public class DinoCollider_F : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter(Collision Obj)
 	{
-		// This first "DinoChild1" block retags to "SecondHit" before the later "DinoChild1" block
-		// is reached, so that later block cannot match on the same contact.
-		if(Obj.gameObject.tag == "DinoChild1")
-		{
-			if(Obj.gameObject.GetComponent<Rigidbody>() == null)
-			{
-				ForceObj(50, Obj.gameObject);
-			}
-			Obj.gameObject.tag = "SecondHit";
-		}
-
-
 		if(Obj.gameObject.tag == "Tree")
 		{
 			// A tree without a Rigidbody has not been hit yet; ForceObj adds one, so the same tree
@@ -389,7 +377,8 @@ public class DinoCollider_F : MonoBehaviour {
 				ForceObj(50, Obj.gameObject);
 			}		
 		}
-
+		// Every scoring branch adds points, whether or not its target still counts.
+		Text_ScoreInGame.text = ScoreInGame.ToString();
 	}
 
 	/// <summary>

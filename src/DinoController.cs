@@ -61,8 +61,8 @@ public class DinoController : MonoBehaviour {
 		// Movement follows the local right axis, scaled by the vertical axis and MoveSpeed.
 		MoveDir = CrossPlatformInput.GetAxis("Vertical") * transform.TransformDirection(Vector3.right) * MoveSpeed;
 
-		// && binds tighter than ||. The up arrow always walks, whatever the axis says.
-		if(Input.GetKey(KeyCode.UpArrow) || CrossPlatformInput.GetAxis("Vertical") > 0.1f && CrossPlatformInput.GetAxis("Vertical") < 0.9f){
+		// The upper bound holds for the up arrow too, so a full axis runs without also walking.
+		if((Input.GetKey(KeyCode.UpArrow) || CrossPlatformInput.GetAxis("Vertical") > 0.1f) && CrossPlatformInput.GetAxis("Vertical") < 0.9f){
 
 			WalkForward();
 			if(!Sound_FootStep.audio.isPlaying){
@@ -70,8 +70,6 @@ public class DinoController : MonoBehaviour {
 			}
 		}
 
-		// Holding the up arrow also runs in the same frame, so the two moves stack to 2.0 times
-		// MoveDir per second.
 		if(Input.GetKey(KeyCode.UpArrow) || CrossPlatformInput.GetAxis("Vertical") > 0.9f){
 			RunForward();
 		}
@@ -102,7 +100,8 @@ public class DinoController : MonoBehaviour {
 
 
 
-		if(!Input.anyKey){
+		// Idle only while the vertical axis moves the dinosaur neither way.
+		if(!Input.anyKey && Mathf.Abs(CrossPlatformInput.GetAxis("Vertical")) <= 0.1f){
 			MyDino[DinoCount].gameObject.animation.CrossFade("IdleNew", 0.5f);
 		}
 
@@ -110,9 +109,8 @@ public class DinoController : MonoBehaviour {
 			ButtonEvent_Down(Input.mousePosition);
 		}
 
-		// The Jump button only sets the flag. No impulse is applied here.
 		if(CrossPlatformInput.GetButtonDown("Jump")){
-			Is_Jump = true ;
+			JumpFromButton();
 		}
 
 
@@ -162,6 +160,7 @@ public class DinoController : MonoBehaviour {
 		this.transform.Translate((0.75f) * MoveDir * Time.deltaTime , Space.World);
 		if(!Is_Jump){
 			MyDino[DinoCount].gameObject.animation.CrossFade("WalkNew");
+			MyDino[DinoCount].gameObject.animation["WalkNew"].speed = 1f ;
 		}
 	}
 

@@ -46,10 +46,8 @@ public class DinoCtrl_F : MonoBehaviour {
 		// axis. A negative axis value gives backward motion.
 		MoveDir = CrossPlatformInput.GetAxis("Vertical") * transform.TransformDirection(Vector3.right) * MoveSpeed;
 
-		// The || binds looser than &&, so the Up key alone also satisfies this test. Holding Up
-		// then calls both WalkForward and RunForward, moving at 0.75 + 1.25 = 2 times MoveDir per
-		// second.
-		if( Input.GetKey (KeyCode.UpArrow)||CrossPlatformInput.GetAxis("Vertical") > 0.1f && CrossPlatformInput.GetAxis("Vertical")<0.9f)	
+		// The upper bound holds for the Up key too, so a full axis runs without also walking.
+		if( (Input.GetKey (KeyCode.UpArrow)||CrossPlatformInput.GetAxis("Vertical") > 0.1f) && CrossPlatformInput.GetAxis("Vertical")<0.9f)	
 		{
 			WalkForward ();
 		}
@@ -78,9 +76,8 @@ public class DinoCtrl_F : MonoBehaviour {
 		}
 		
 		
-		// Idle plays whenever no key is held, so touch or axis input without keys keeps blending
-		// back to idle.
-		if(!Input.anyKey)
+		// Idle plays while no key is held and the vertical axis moves the dinosaur neither way.
+		if(!Input.anyKey && Mathf.Abs(CrossPlatformInput.GetAxis("Vertical")) <= 0.1f)
 		{
 			MyDino[DinoCount].gameObject.animation.CrossFade("IdleNew",0.5f);
 		}
@@ -93,7 +90,7 @@ public class DinoCtrl_F : MonoBehaviour {
 
 		if(CrossPlatformInput.GetButtonDown ("Jump")) 
 		{
-			Is_Jump = true;
+			JumpFromButton();
 		}
 
 		// Read by DinoCollider_F to fling what the dinosaur hits.
@@ -136,6 +133,7 @@ public class DinoCtrl_F : MonoBehaviour {
 		if(! Is_Jump)
 		{
 			MyDino[DinoCount].gameObject.animation.CrossFade ("WalkNew");
+			MyDino[DinoCount].gameObject.animation["WalkNew"].speed = 1;
 		}
 	}
 
@@ -153,8 +151,7 @@ public class DinoCtrl_F : MonoBehaviour {
 	{
 		transform.Translate (0.5f*MoveDir * Time.deltaTime, Space.World);
 		MyDino[DinoCount].gameObject.animation.CrossFade ("WalkNew");
-		// WalkNew is left at speed -1, so a later forward walk plays reversed until something
-		// resets it.
+		// WalkNew plays reversed until WalkForward sets its speed back to 1.
 		MyDino[DinoCount].gameObject.animation["WalkNew"].speed = -1;
 	}
 

@@ -59,7 +59,7 @@ public class ForestTaskScript : MonoBehaviour
 	public int TargetCountDone = 0;
 
 	/// <summary>
-	/// Tray icons. trayElemets uses indices 0 to 4 for levels 1 to 5 and indices 5 to 8 for levels
+	/// Tray icons. trayElemets uses indices 0 to 4 for levels 1 to 5 and indices 5 to 9 for levels
 	/// 6 to 10.
 	/// </summary>
 	public Texture2D[] targetsTextures = new Texture2D[10];
@@ -109,11 +109,13 @@ public class ForestTaskScript : MonoBehaviour
 		}
 		// The mission title fades in only when the tutorial popup is in its default state.
 		if (HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState) {
+			Ttl_missions.gameObject.SetActive (true);
 			Ttl_missions.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 		}
 		// Reads the level again rather than trusting the value from Start, so a level saved after
 		// Start is the one assigned.
 		CurrentLevel = PlayerPrefs.GetInt (MyGameprefs.Current2Level);
+		PanelTask.gameObject.SetActive (true);
 		PanelTask.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 		BlackPng.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.4f);
 		// Runs after CurrentLevel is refreshed, because AssignTask branches on it.
@@ -140,20 +142,20 @@ public class ForestTaskScript : MonoBehaviour
 		Tex_Bear.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
 		Tex_Cow.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
 
-		// A GUIText's position is in viewport units, where 0 to 1 spans the screen, so 1.5 places
-		// every label off-screen without deactivating it.
-		Text_Stag.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Zebra.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Tree.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Sheep.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Prasaaurolophs.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Ankylosaurus.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Stegosaurus.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Apatosaurus.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Bear.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
-		Text_Cow.transform.position = new Vector3 (1.5f, 1.5f, 1.5f);
+		// The labels are deactivated, so AssignTask shows them again by activating them.
+		Text_Stag.gameObject.SetActive (false);
+		Text_Zebra.gameObject.SetActive (false);
+		Text_Tree.gameObject.SetActive (false);
+		Text_Sheep.gameObject.SetActive (false);
+		Text_Prasaaurolophs.gameObject.SetActive (false);
+		Text_Ankylosaurus.gameObject.SetActive (false);
+		Text_Stegosaurus.gameObject.SetActive (false);
+		Text_Apatosaurus.gameObject.SetActive (false);
+		Text_Bear.gameObject.SetActive (false);
+		Text_Cow.gameObject.SetActive (false);
 
-		// The title and panel are deactivated, while the backdrop is only made transparent.
+		// The title and panel are deactivated, while the backdrop is only made transparent. TaskIn
+		// activates them again.
 		Ttl_missions.gameObject.SetActive (false);
 		PanelTask.gameObject.SetActive (false);
 		BlackPng.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
@@ -258,7 +260,7 @@ public class ForestTaskScript : MonoBehaviour
 			trayTextures [0].GetComponent<GUITexture> ().texture = targetsTextures [5];
 			trayTextures [1].GetComponent<GUITexture> ().texture = targetsTextures [6];
 			trayTextures [2].GetComponent<GUITexture> ().texture = targetsTextures [7];
-			trayTextures [3].GetComponent<GUITexture> ().texture = targetsTextures [8];
+			trayTextures [3].GetComponent<GUITexture> ().texture = targetsTextures [9];
 			break;
 		}
 
@@ -416,7 +418,7 @@ public class ForestTaskScript : MonoBehaviour
 				Text_Stegosaurus.gameObject.SetActive (true);
 				Text_Stegosaurus.text = "Kill\n5 X Stegosaurus";
 				Text_Apatosaurus.gameObject.SetActive (true);
-				Text_Apatosaurus.text = "Kill\n5 X Apatosaurus";
+				Text_Apatosaurus.text = "Kill\n2 X Apatosaurus";
 			}
 			// 5 + 5 + 2 Apatosaurus = 12.
 			TargetCount = 12;
@@ -436,11 +438,11 @@ public class ForestTaskScript : MonoBehaviour
 				Text_Ankylosaurus.gameObject.SetActive (true);
 				Text_Ankylosaurus.text = "Kill\n5 X Ankylosaurus";
 				Text_Stegosaurus.gameObject.SetActive (true);
-				Text_Stegosaurus.text = "Kill\n5 X StreetLight";
+				Text_Stegosaurus.text = "Kill\n5 X Stegosaurus";
 				Text_Apatosaurus.gameObject.SetActive (true);
-				Text_Apatosaurus.text = "Kill\n5 X Apatosaurus";
+				Text_Apatosaurus.text = "Kill\n2 X Apatosaurus";
 				Text_Bear.gameObject.SetActive (true);
-				Text_Bear.text = "Kill\n5 X Dumpster";
+				Text_Bear.text = "Kill\n2 X Bear";
 			}
 			// 5 + 5 + 2 + 2 Bear = 14.
 			TargetCount = 14;
@@ -457,15 +459,12 @@ public class ForestTaskScript : MonoBehaviour
 				Tex_Stegosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Apatosaurus.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Tex_Cow.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
-				Tex_Bear.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0.5f);
 				Text_Ankylosaurus.gameObject.SetActive (true);
 				Text_Ankylosaurus.text = "Kill\n5 X Ankylosaurus";
 				Text_Stegosaurus.gameObject.SetActive (true);
-				Text_Stegosaurus.text = "Kill\n5 X StreetLight";
+				Text_Stegosaurus.text = "Kill\n5 X Stegosaurus";
 				Text_Apatosaurus.gameObject.SetActive (true);
-				Text_Apatosaurus.text = "Kill\n5 X Apatosaurus";
-				Text_Bear.gameObject.SetActive (true);
-				Text_Bear.text = "Kill\n5 X Bear";
+				Text_Apatosaurus.text = "Kill\n2 X Apatosaurus";
 				Text_Cow.gameObject.SetActive (true);
 				Text_Cow.text = "Kill\n5 X Cow";
 			}

@@ -1,6 +1,6 @@
 /*
- * Keeps which page of the level's UI is open. It lives across scene loads, because SA_Singleton
- * hands out null for good once its instance has been destroyed.
+ * Keeps which page of the level's UI is open. It lives across scene loads (DontDestroyOnLoad in
+ * Awake).
  */
 using UnityEngine;
 

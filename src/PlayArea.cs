@@ -180,9 +180,9 @@ public class PlayArea : MonoBehaviour
 		// While the tutorial is shown, every tap is ignored. Tap state is not reset here either.
 		if(HelpPopUp._helpIsDisplayed)///Checking if tutorial is displayed or not.
 		  return;
-		// Pause is accepted only after the mission panel has been dismissed (Is_GameStarted) and
-		// while no tutorial step is active.
-		if (Btn_Pause.GetScreenRect ().Contains (Pos)  && Is_GameStarted && HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState){				
+		// Pause is accepted only after the mission panel has been dismissed (Is_GameStarted),
+		// while no tutorial step is active and while the in-game page is open.
+		if (Btn_Pause.GetScreenRect ().Contains (Pos)  && Is_GameStarted && HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState && GameManagerNew.Instance.btnClick == UiPage.IngamePage){				
 				GameManagerNew.Instance.btnClick = UiPage.PausePage;
 				PauseIn ();
 				Invoke ("TimeOff", 1);
@@ -392,11 +392,13 @@ public class PlayArea : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This is the mirror of PauseIn. The pause items leave in reverse order, and the joysticks
-	/// come back only after the 0.5 s delay.
+	/// This is the mirror of PauseIn. The pause items leave in reverse order, and the joysticks and
+	/// the jump button come back only after the 0.5 s delay.
 	/// </summary>
 	void PauseOut ()
 	{
+		// A resume within a second of the pause must not be frozen by the pause's pending TimeOff.
+		CancelInvoke ("TimeOff");
 
 		iTween.FadeTo (Btn_Pause.gameObject, iTween.Hash ("alpha", 0.5, "time", 0.2, "delay", 0, "easetype", iTween.EaseType.linear));
 
@@ -411,6 +413,7 @@ public class PlayArea : MonoBehaviour
 		iTween.FadeTo (Btn_Mg.gameObject, iTween.Hash ("alpha", 0, "time", 0.2, "delay", 0 , "easetype", iTween.EaseType.linear));
 		
 		iTween.FadeTo (Btn_JoyStic1.gameObject, iTween.Hash ("alpha", 0.5, "time", 0.2, "delay", 0.5, "easetype", iTween.EaseType.linear));
+		iTween.FadeTo (Btn_Jump.gameObject, iTween.Hash ("alpha", 0.5, "time", 0.2, "delay", 0.5, "easetype", iTween.EaseType.linear));
 		iTween.FadeTo (Btn_JoyStic2.gameObject, iTween.Hash ("alpha", 0.5, "time", 0.2, "delay", 0.5, "easetype", iTween.EaseType.linear));
 		iTween.FadeTo (Btn_JoyStic3.gameObject, iTween.Hash ("alpha", 0.25, "time", 0.2, "delay", 0.5, "easetype", iTween.EaseType.linear));
 		iTween.FadeTo (Btn_JoyStic4.gameObject, iTween.Hash ("alpha", 0.25, "time", 0.2, "delay", 0.5, "easetype", iTween.EaseType.linear));
@@ -610,12 +613,12 @@ public class PlayArea : MonoBehaviour
 	#endregion
 	
 	/// <summary>
-	/// The time-up screen reuses the fail panel and its buttons, so retry and home act as on a
-	/// failure. No unlock check is made here.
+	/// The time-up screen reuses the fail panel, its buttons and its page, so retry, home and
+	/// Escape act as on a failure. No unlock check is made here.
 	/// </summary>
 	public void TimesUpIn ()
 	{
-
+		GameManagerNew.Instance.btnClick = UiPage.LevelFailPage;
 		Sound_TimeUp.audio.Play ();
 
 		if (Application.loadedLevelName == "City_Theme") {
@@ -649,15 +652,15 @@ public class PlayArea : MonoBehaviour
 	#region Functions Called
 
 	/// <summary>
-	/// The unlock count is raised only when the finished level is not beyond it. The new value is
+	/// The unlock count is raised only when the finished level is not below it. The new value is
 	/// the stored current level plus one. Example: Current1Level 3 and UnLckLevels1 3 give
-	/// UnLckLevels1 4. Replaying an older level writes its own number plus one.
+	/// UnLckLevels1 4. Replaying an older level leaves it as it is.
 	/// </summary>
 	void CheckUnLocks ()
 	{
 		
 		if (Application.loadedLevelName == "City_Theme") {
-			if(CityTaskScript.myScript.CurrentLevel <= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1))
+			if(CityTaskScript.myScript.CurrentLevel >= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1))
 			{
 			
 				PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1,PlayerPrefs.GetInt(MyGameprefs.Current1Level)+1);
@@ -666,7 +669,7 @@ public class PlayArea : MonoBehaviour
 			
 			
 		}else{
-			if(ForestTaskScript.myScript.CurrentLevel <= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels2))
+			if(ForestTaskScript.myScript.CurrentLevel >= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels2))
 			{
 				PlayerPrefs.SetInt(MyGameprefs.UnLckLevels2,PlayerPrefs.GetInt(MyGameprefs.Current2Level)+1);
 				print (" " + ForestTaskScript.myScript.CurrentLevel);

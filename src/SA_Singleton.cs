@@ -22,8 +22,7 @@ public abstract class SA_Singleton<T> : MonoBehaviour where T : MonoBehaviour  {
 		get {
 			
 			
-			// Once any instance is destroyed or the application quits, this flag stays set and
-			// Instance returns null for the rest of the run.
+			// Once the application quits, this flag stays set and Instance returns null.
 			if (applicationIsQuitting) {
 				return null;
 			}
@@ -62,7 +61,6 @@ public abstract class SA_Singleton<T> : MonoBehaviour where T : MonoBehaviour  {
 	// Make sure the instance isn't referenced anymore when the user quit, just in case.
 	protected virtual void OnDestroy () {
 		_instance = null;
-		applicationIsQuitting = true;
 
 	}
 

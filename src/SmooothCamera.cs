@@ -47,7 +47,8 @@ public class SmooothCamera : MonoBehaviour {
 		
 		// Set the position of the camera on the x-z plane to:
 		// distance meters behind the target
-		transform.position = target.position;
+		// Back to the point followed last frame, which the lerp then eases toward the target.
+		transform.position += currentRotation * Vector3.forward * distance;
 		transform.position = Vector3.Lerp(this.transform.position, target.position,5 * Time.deltaTime);
 		// Steps back by distance along the target's yaw only, so pitch and roll never tilt the
 		// offset.

@@ -3,10 +3,10 @@ using UnityEngine;
 public class Sound_RS : MonoBehaviour {
 	 
 	/// <summary>
-	/// Static, so the setting survives scene loads. Start turns sound on only while this is still
-	/// false.
+	/// Static, so the setting survives scene loads. Sound is on until the button turns it off, and
+	/// Start shows the current setting.
 	/// </summary>
-	public static bool Sound ;
+	public static bool Sound = true ;
 	private bool Is_SoundBtn ;
 	
 	public GUITexture Sound_Btn;
@@ -18,10 +18,11 @@ public class Sound_RS : MonoBehaviour {
 	void Start () {
 		
 		if(Sound){
-		}else{
-			Sound = true;
 			guiTexture.texture = Sound_On_Texture;
 			AudioListener.volume =1;
+		}else{
+			guiTexture.texture = Sound_Off_Texture;
+			AudioListener.volume = 0;
 		}
 	}
 	

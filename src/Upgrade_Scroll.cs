@@ -88,9 +88,9 @@ public class Upgrade_Scroll : MonoBehaviour {
 			 DragableObj.transform.position = new Vector3(DragableObj.transform.position.x,(Offset*SpeedScroll) + DragableObj.transform.position.y,DragableObj.transform.position.z);
 			
 			
-			if(ScrollerObj.transform.localPosition.y >= 0.12f){
+			if(ScrollerObj.transform.position.y >= 0.12f){
 				if(ScrollerObj.transform.position.y <= 0.5f){
-					 ScrollerObj.transform.localPosition = new Vector3(ScrollerObj.transform.position.x,(Offset* -0.25f) + ScrollerObj.transform.position.y,ScrollerObj.transform.position.z);
+					 ScrollerObj.transform.position = new Vector3(ScrollerObj.transform.position.x,(Offset* -0.25f) + ScrollerObj.transform.position.y,ScrollerObj.transform.position.z);
 				}
 			}
 			 

@@ -234,6 +234,8 @@ namespace UnityEngine
 
 		public void InvokeRepeating (string methodName, float time, float repeatRate) { Player.Invoke (this, methodName, time, repeatRate); }
 
+		public void CancelInvoke (string methodName) { Player.CancelInvoke (this, methodName); }
+
 		/// <summary>Runs to the first yield at once; yield null waits a frame, a WWW until it is done.</summary>
 		public Coroutine StartCoroutine (IEnumerator routine)
 		{

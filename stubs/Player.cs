@@ -243,6 +243,11 @@ namespace UnityEngine
 			invocations.Add (i);
 		}
 
+		internal static void CancelInvoke (MonoBehaviour owner, string method)
+		{
+			invocations.RemoveAll (i => i.owner == owner && i.method == method);
+		}
+
 		static void RunInvocations ()
 		{
 			foreach (Invocation i in invocations.ToArray ()) {

@@ -10,17 +10,24 @@ public class ControlTests : GameTest
 		return Find ("Dino").transform;
 	}
 
-	[Fact]
-	public void KeysWalkRunBackAndTurnAndSpaceJumpsOnceUntilASecondLater ()
+	[Theory]
+	[InlineData ("Btn_City")]
+	[InlineData ("Btn_Forest")]
+	public void KeysWalkRunBackAndTurnAndSpaceJumpsOnceUntilASecondLater (string theme)
 	{
-		Transform dino = StartCityMission ();
-		Animation model = DinoController.myScript.MyDino [0].animation;
+		Enter (theme);
+		Run ("frames 1", "click Panel_Task");
+		Transform dino = Find ("Dino").transform;
+		Animation model = Find ("MyDino1").animation;
 		Run ("key UpArrow 50");
-		Assert.Equal (20, dino.position.x, 1);
+		Assert.Equal (12.5f, dino.position.x, 1);
 		Assert.True (model.IsPlaying ("RunNew"));
 		Run ("key DownArrow 50");
-		Assert.Equal (15, dino.position.x, 1);
+		Assert.Equal (7.5f, dino.position.x, 1);
 		Assert.Equal (-1, model ["WalkNew"].speed);
+		Run ("drag Btn_JoyStic1 0 20 20");
+		Assert.True (dino.position.x > 7.6f);
+		Assert.Equal (1, model ["WalkNew"].speed);
 		Run ("key LeftArrow 50");
 		Assert.Equal (320, dino.eulerAngles.y, 1);
 		Run ("frames 1");
@@ -50,6 +57,9 @@ public class ControlTests : GameTest
 	public void EscapeAndThePauseButtonPauseStopTimeASecondLaterThenResumeRetryHome ()
 	{
 		StartCityMission ();
+		Run ("key Escape 1", "frames 10", "key Escape 1", "frames 60");
+		Assert.Equal (UiPage.IngamePage, Page);
+		Assert.Equal (1, Time.timeScale);
 		Run ("key Escape 1", "frames 48");
 		Assert.Equal (UiPage.PausePage, Page);
 		Assert.Equal (1, Time.timeScale);
@@ -95,6 +105,8 @@ public class ControlTests : GameTest
 		Assert.True (Find ("slide_text").guiTexture.enabled);
 		Run ("click TimePanel", "frames 10");
 		Assert.True (Find ("jump_text").guiTexture.enabled);
+		Run ("key Escape 1", "frames 60", "key Escape 1", "frames 60");
+		Assert.Equal (0.5f, Alpha ("Btn_Jump"));
 		Run ("click TimePanel", "frames 10");
 		Assert.True (Find ("traySlide_Text").guiTexture.enabled);
 		Assert.True (HelpPopUp._helpIsDisplayed);
@@ -119,7 +131,10 @@ public class ControlTests : GameTest
 		Assert.Equal (HelpPopUp.TutorialPopUp.defaultState, HelpPopUp.btnClick);
 		dino.position = new Vector3 (50, 0, 0);
 		Run ("frames 1");
-		Vector3 camera = Find ("Main Camera").transform.position;
-		Assert.Equal (10, Vector3.Distance (new Vector3 (camera.x, 0, camera.z), new Vector3 (target.position.x, 0, target.position.z)), 1);
+		Transform camera = Find ("Main Camera").transform;
+		System.Func<float> apart = () => Vector3.Distance (new Vector3 (camera.position.x, 0, camera.position.z), new Vector3 (target.position.x, 0, target.position.z));
+		Assert.True (apart () > 40);
+		Run ("frames 200");
+		Assert.Equal (10, apart (), 1);
 	}
 }

@@ -27,7 +27,7 @@ public abstract class GameTest
 		HelpPopUp._popUpshown = HelpPopUp._helpIsDisplayed = false;
 		HelpPopUp.btnClick = HelpPopUp.TutorialPopUp.defaultState;
 		MenuScript.retryBtnPress = false;
-		Sound_RS.Sound = false;
+		Sound_RS.Sound = true;
 		Time.timeScale = 1;
 		Host.Start ();
 	}

@@ -93,6 +93,10 @@ public class MenuTests : GameTest
 		Run ("frames 1", "click Sound_Btn");
 		Assert.Equal ("Sound_Off_Texture", Find ("Sound_Btn").guiTexture.texture.name);
 		Assert.Equal (0, AudioListener.volume);
+		Player.Load ("Menu");
+		Run ("frames 1");
+		Assert.Equal ("Sound_Off_Texture", Find ("Sound_Btn").guiTexture.texture.name);
+		Assert.Equal (0, AudioListener.volume);
 		Player.PointerDown (Vector2.zero);
 		Run ("frames 1");
 		Player.PointerMove (Find ("Sound_Btn").guiTexture.GetScreenRect ().center);

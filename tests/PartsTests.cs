@@ -21,9 +21,14 @@ public class PartsTests : GameTest
 	{
 		Run ("frames 1");
 		Transform strip = Find ("Daily_DragableObj").transform;
+		Transform dailyBar = Find ("Daily_ScrollerObj").transform, upgradeBar = Find ("Upgrade_ScrollerObj").transform;
+		GameObject frame = new GameObject ("ScrollFrame");
+		frame.transform.position = new Vector3 (0.1f, 0.1f, 0);
+		dailyBar.parent = upgradeBar.parent = frame.transform;
 		Run ("drag Daily_TouchTexture -100 0 10");
 		float released = strip.position.x;
 		Assert.Equal (0.39f, released, 2);
+		Assert.InRange (dailyBar.position.x, 0.37f, 0.58f);
 		Run ("frames 20");
 		Assert.InRange (strip.position.x, 0.36f, released - 0.01f);
 		Run ("drag Daily_TouchTexture -1200 0 10", "frames 200");
@@ -32,6 +37,8 @@ public class PartsTests : GameTest
 		Transform list = Find ("Upgrade_DragableObj").transform;
 		Run ("drag Upgrade_TouchTexture 0 100 10", "frames 100");
 		Assert.InRange (list.position.y, 0.6f, 0.75f);
+		Assert.Equal (0.9f, upgradeBar.position.x, 3);
+		Assert.InRange (upgradeBar.position.y, 0.4f, 0.49f);
 		float y = list.position.y;
 		Upgrade_Scroll.myScript.Camera_Popup.gameObject.SetActive (true);
 		Run ("drag Upgrade_TouchTexture 0 100 10");
@@ -46,6 +53,7 @@ public class PartsTests : GameTest
 		Vector3 scale = button.localScale;
 		Run ("click Btn_Fb");
 		Assert.True (button.localScale.x > scale.x);
+		Assert.Equal (scale.z, button.localScale.z);
 		Run ("frames 20");
 		Assert.Equal (scale.x, button.localScale.x);
 	}
@@ -119,13 +127,14 @@ public class PartsTests : GameTest
 	}
 
 	[Fact]
-	public void SingletonIsMadeOnceAndGoneForGoodAfterItIsDestroyed ()
+	public void SingletonIsMadeOnceAndMadeAgainAfterItIsDestroyed ()
 	{
 		Keeper first = Keeper.Instance;
 		Assert.Equal ("Keeper", first.name);
 		Assert.Same (first, Keeper.Instance);
 		UnityEngine.Object.Destroy (first.gameObject);
 		Run ("frames 1");
-		Assert.Null (Keeper.Instance);
+		Assert.NotNull (Keeper.Instance);
+		Assert.NotSame (first, Keeper.Instance);
 	}
 }
