@@ -5,6 +5,14 @@ using Xunit;
 
 public class LevelTests : GameTest
 {
+	/// <summary>The mission panel and title are up, with the label on screen.</summary>
+	static void AssertMissionShown (string label)
+	{
+		Assert.NotNull (Find ("Panel_Task"));
+		Assert.NotNull (Find ("Ttl_missions"));
+		Assert.InRange (Find (label).transform.position.x, 0, 1);
+	}
+
 	[Fact]
 	public void CityMissionCountsHitsAndCompletesWithTheScoreAndTheNextLevelUnlocked ()
 	{
@@ -29,9 +37,7 @@ public class LevelTests : GameTest
 		Assert.Equal (2, PlayerPrefs.GetInt (MyGameprefs.UnLckLevels1));
 		Assert.Contains ("Ad: interstitial on the LevelComplete page", log.ToString ());
 		CityTaskScript.myScript.TaskIn ();
-		Assert.NotNull (Find ("Panel_Task"));
-		Assert.NotNull (Find ("Ttl_missions"));
-		Assert.InRange (Find ("Text_Hydrant").transform.position.x, 0, 1);
+		AssertMissionShown ("Text_Hydrant");
 	}
 
 	[Fact]
@@ -155,9 +161,7 @@ public class LevelTests : GameTest
 		Run ("hit Cow");
 		Assert.Equal ("600", Text ("Text_Score"));
 		ForestTaskScript.myScript.TaskIn ();
-		Assert.NotNull (Find ("Panel_Task"));
-		Assert.NotNull (Find ("Ttl_missions"));
-		Assert.InRange (Find ("Text_Apatosaurus").transform.position.x, 0, 1);
+		AssertMissionShown ("Text_Apatosaurus");
 	}
 
 	[Fact]
