@@ -26,9 +26,9 @@ public class DailyReward_Scroll : MonoBehaviour
 
 	public Camera Camera_DR;
 
-	private float Diff_Y;
+	private float Diff_X;
 
-	private float Init_X;
+	private float Last_X;
 
 	private float Offset;
 
@@ -37,10 +37,6 @@ public class DailyReward_Scroll : MonoBehaviour
 	private bool isMoving;
 
 	public bool Is_DailRewardPage;
-
-	public DailyReward_Scroll()
-	{
-	}
 
 	private void Start()
 	{
@@ -59,7 +55,7 @@ public class DailyReward_Scroll : MonoBehaviour
 				{
 					Is_OnTexture = true;
 				}
-				Init_X = Input.mousePosition.x;
+				Last_X = Input.mousePosition.x;
 				MouseClickDown = true;
 			}
 			if (Input.GetMouseButtonUp(0))
@@ -69,12 +65,12 @@ public class DailyReward_Scroll : MonoBehaviour
 			}
 			if (MouseClickDown && Is_OnTexture)
 			{
-				Diff_Y = Input.mousePosition.x - Init_X;
-				Init_X = Input.mousePosition.x;
+				Diff_X = Input.mousePosition.x - Last_X;
+				Last_X = Input.mousePosition.x;
 				// The per-frame horizontal movement in pixels is scaled down, so a 50 px drag
 				// gives an Offset of 0.05, which is then multiplied by SpeedScroll.
-				Offset = Diff_Y * 0.001f;
-				if (Diff_Y < 0.1f && Diff_Y > -0.1f)
+				Offset = Diff_X * 0.001f;
+				if (Diff_X < 0.1f && Diff_X > -0.1f)
 				{
 					isMoving = false;
 				}
@@ -89,7 +85,7 @@ public class DailyReward_Scroll : MonoBehaviour
 				// 0.0375, 0.028 and so on.
 				Offset *= 0.75f;
 			}
-			DragableObj.transform.position = new Vector3(Offset * (float)SpeedScroll + DragableObj.transform.position.x, DragableObj.transform.position.y, DragableObj.transform.position.z);
+			DragableObj.transform.position = new Vector3(Offset * SpeedScroll + DragableObj.transform.position.x, DragableObj.transform.position.y, DragableObj.transform.position.z);
 			if (ScrollerObj.transform.position.x >= 0.35f && ScrollerObj.transform.position.x <= 0.58f)
 			{
 				ScrollerObj.transform.position = new Vector3(Offset * -0.65f + ScrollerObj.transform.position.x, ScrollerObj.transform.position.y, ScrollerObj.transform.position.z);

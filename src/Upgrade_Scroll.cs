@@ -18,7 +18,7 @@ public class Upgrade_Scroll : MonoBehaviour {
 	public Camera Camera_Popup;
 	
 	private float Diff_Y;
-	private float Init_X;
+	private float Last_Y;
 	private float Offset;
 	
 	private bool MouseClickDown;
@@ -47,8 +47,7 @@ public class Upgrade_Scroll : MonoBehaviour {
 					}
 				}
 				
-			    // Despite its name, this holds the last mouse y used for frame deltas.
-			    Init_X = Input.mousePosition.y;
+			    Last_Y = Input.mousePosition.y;
 			    MouseClickDown = true;
 			}
 			
@@ -62,9 +61,9 @@ public class Upgrade_Scroll : MonoBehaviour {
 			
 			if(MouseClickDown && Is_OnTexture){
 				
-				Diff_Y = Input.mousePosition.y - Init_X;
+				Diff_Y = Input.mousePosition.y - Last_Y;
 				
-				Init_X = Input.mousePosition.y;
+				Last_Y = Input.mousePosition.y;
 				
 				// Scales pixels to world units, e.g. a 50 px drag gives 0.05, then multiplied by
 				// SpeedScroll.
