@@ -33,10 +33,9 @@ public class SA_IdFactory {
 	public static string RandomString {
 		get {
 			const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
-			var result = new string(Enumerable.Repeat(chars, 8)
+			return new string(Enumerable.Repeat(chars, 8)
 			                         .Select(s => s[random.Next(s.Length)])
 			                         .ToArray());
-			return result;
 
 		}
 	}

@@ -6,10 +6,6 @@ using UnityEngine;
 
 public class TouchPadRelativePositional : TouchPad
 {
-	public TouchPadRelativePositional()
-	{
-	}
-
 	protected override void ForEachTouch(Touch touch, Vector2 guiTouchPos)
 	{
 		base.ForEachTouch(touch, guiTouchPos);
@@ -22,15 +18,15 @@ public class TouchPadRelativePositional : TouchPad
 			// The anchor is set only on Began, so every later phase measures from this same point.
 			touchStart = touch.position;
 		}
-		Vector2 vector = new Vector2((touch.position.x - touchStart.x) / sensitivityRelativeX, (touch.position.y - touchStart.y) / sensitivityRelativeY);
-		Vector2 vector2 = Vector2.Lerp(position, vector * sensitivity * 2f, Time.deltaTime * interpolateTime);
+		Vector2 offset = new Vector2((touch.position.x - touchStart.x) / sensitivityRelativeX, (touch.position.y - touchStart.y) / sensitivityRelativeY);
+		Vector2 eased = Vector2.Lerp(position, offset * sensitivity * 2f, Time.deltaTime * interpolateTime);
 		if (useX)
 		{
-			position.x = Mathf.Clamp(vector2.x, -1f, 1f);
+			position.x = Mathf.Clamp(eased.x, -1f, 1f);
 		}
 		if (useY)
 		{
-			position.y = Mathf.Clamp(vector2.y, -1f, 1f);
+			position.y = Mathf.Clamp(eased.y, -1f, 1f);
 		}
 		if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 		{

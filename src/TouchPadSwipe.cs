@@ -7,10 +7,6 @@ using UnityEngine;
 
 public class TouchPadSwipe : TouchPad
 {
-	public TouchPadSwipe()
-	{
-	}
-
 	protected override void ZeroWhenUnused()
 	{
 		if (autoReturnStyle == ReturnStyleOption.Curved)
@@ -46,16 +42,13 @@ public class TouchPadSwipe : TouchPad
 		{
 			if (useX)
 			{
-				float x = touchDelta.x * sensitivity;
-				position.x = x;
+				position.x = touchDelta.x * sensitivity;
 			}
 			if (useY)
 			{
-				float y = touchDelta.y * sensitivity;
-				position.y = y;
+				position.y = touchDelta.y * sensitivity;
 			}
 		}
-		lastTouchPos = touch.position;
 		lastTouchPos = touch.position;
 		if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 		{
