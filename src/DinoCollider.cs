@@ -376,7 +376,7 @@ public class DinoCollider : MonoBehaviour {
 
 				// Parented, then zeroed in local space, so the effect sits at the person's origin
 				// and follows it.
-				BloodClone = Instantiate(BloodPart , new Vector3(0f, 0f, 0f) , Quaternion.identity) as GameObject ;
+				BloodClone = Instantiate(BloodPart , Vector3.zero , Quaternion.identity) as GameObject ;
 				BloodClone.transform.parent = Obj.gameObject.transform ;
 				BloodClone.transform.localPosition = Vector3.zero ;
 				BloodClone.gameObject.SetActive(true);
@@ -438,7 +438,7 @@ public class DinoCollider : MonoBehaviour {
 		// OnCollisionEnter reject this object from now on.
 		obj.AddComponent<Rigidbody>();
 		obj.tag = "SecondHit" ;
-		obj.rigidbody.AddForce(new Vector3(DinoController.myScript.DinoMovement.x , DinoController.myScript.DinoMovement.y,DinoController.myScript.DinoMovement.z) * speed);
+		obj.rigidbody.AddForce(DinoController.myScript.DinoMovement * speed);
 		// The Rigidbody is removed after 3 s and the object stops simulating where it lands. The
 		// "SecondHit" tag stays.
 		Destroy(obj.rigidbody , 3f);

@@ -99,7 +99,7 @@ public class DinoCollider_F : MonoBehaviour {
 			Count_Stag += 1;
 			// DinoMovement is MoveDir from the controller's last Update, so a dinosaur standing
 			// still gives zero force.
-			Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 50);
+			Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 50);
 
 			if(ForestTaskScript.myScript.Count_Stag > 0)
 			{
@@ -121,7 +121,7 @@ public class DinoCollider_F : MonoBehaviour {
 		{
 			ScoreInGame += 100;
 			Count_Zebra += 1;
-			Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+			Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 
 			if(ForestTaskScript.myScript.Count_Zebra > 0)
 			{
@@ -143,7 +143,7 @@ public class DinoCollider_F : MonoBehaviour {
 		{
 			ScoreInGame += 100;
 			Count_Sheep += 1;
-			Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+			Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 
 			if(ForestTaskScript.myScript.Count_Sheep > 0)
 			{
@@ -184,7 +184,7 @@ public class DinoCollider_F : MonoBehaviour {
 			{
 				ScoreInGame += 100;
 				Count_Prasaaurolophs += 1;
-				Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+				Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 
 				if(ForestTaskScript.myScript.Count_Prasaaurolophs > 0)
 				{
@@ -223,7 +223,7 @@ public class DinoCollider_F : MonoBehaviour {
 			{
 				ScoreInGame += 100;
 				Count_Ankylosaurus += 1;
-				Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+				Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 				
 				if(ForestTaskScript.myScript.Count_Ankylosaurus > 0)
 				{
@@ -264,7 +264,7 @@ public class DinoCollider_F : MonoBehaviour {
 			{
 				ScoreInGame += 100;
 				Count_Stegosaurus += 1;
-				Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+				Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 				
 				if(ForestTaskScript.myScript.Count_Stegosaurus > 0)
 				{
@@ -307,7 +307,7 @@ public class DinoCollider_F : MonoBehaviour {
 			{
 				ScoreInGame += 100;
 				Count_Apatosaurus += 1;
-				Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+				Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 				
 				if(ForestTaskScript.myScript.Count_Apatosaurus > 0)
 				{
@@ -329,7 +329,7 @@ public class DinoCollider_F : MonoBehaviour {
 		{
 			ScoreInGame += 100;
 			Count_Bear += 1;
-			Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+			Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 			
 			if(ForestTaskScript.myScript.Count_Bear > 0)
 			{
@@ -351,7 +351,7 @@ public class DinoCollider_F : MonoBehaviour {
 		{
 			ScoreInGame += 100;
 			Count_Cow += 1;
-			Obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * 30);
+			Obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * 30);
 			
 			if(ForestTaskScript.myScript.Count_Cow > 0)
 			{
@@ -400,7 +400,7 @@ public class DinoCollider_F : MonoBehaviour {
 			TargetCheck();
 		}
 		obj.tag = "SecondHit";
-		obj.rigidbody.AddForce(new Vector3(DinoCtrl_F.myScript.DinoMovement.x,DinoCtrl_F.myScript.DinoMovement.y,DinoCtrl_F.myScript.DinoMovement.z) * speed);
+		obj.rigidbody.AddForce(DinoCtrl_F.myScript.DinoMovement * speed);
 		Destroy(obj.rigidbody,3);
 	}
 }
