@@ -24,7 +24,7 @@ public class GameTimerHandler : MonoBehaviour {
 	}
 
 	void Update () {
-		if (Is_LevelOver || (!PlayArea.mYScript.Is_GameStarted && gameMode != 1))
+		if (Is_LevelOver || (!PlayArea.myScript.Is_GameStarted && gameMode != 1))
 			return;
 
 		bool levelComplete;
@@ -35,7 +35,7 @@ public class GameTimerHandler : MonoBehaviour {
 
 		if (levelComplete) {
 			Is_LevelOver = true;
-			PlayArea.mYScript.LevelCompleteIn ();
+			PlayArea.myScript.LevelCompleteIn ();
 			return;
 		}
 
@@ -45,10 +45,10 @@ public class GameTimerHandler : MonoBehaviour {
 			Is_LevelFail = true;
 			Is_LevelOver = true;
 			if (gameMode == 1)
-				PlayArea.mYScript.TimesUpIn ();
+				PlayArea.myScript.TimesUpIn ();
 			else
-				PlayArea.mYScript.LevelFailIn ();
+				PlayArea.myScript.LevelFailIn ();
 		}
-		PlayArea.mYScript.Text_Time.text = "" + (int)mf_LevelCompleteTimer;
+		PlayArea.myScript.Text_Time.text = "" + (int)mf_LevelCompleteTimer;
 	}
 }

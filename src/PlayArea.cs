@@ -5,7 +5,7 @@ public class PlayArea : MonoBehaviour
 	#region Variable
 
 	//For Script Reference
-	public static PlayArea mYScript;
+	public static PlayArea myScript;
 
 	// Display Text Objects
 	public GUIText Text_Time, Text_Score, Text_TargetCount, Text_TargetDone;
@@ -65,7 +65,7 @@ public class PlayArea : MonoBehaviour
 	void Awake ()
 	{
 		// The static reference is set in Awake so other scripts can use it from their Start.
-		mYScript = this;
+		myScript = this;
 	}
 
 	void Start ()

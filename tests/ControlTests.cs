@@ -72,9 +72,9 @@ public class ControlTests : GameTest
 		Assert.Equal (0, Time.timeScale);
 		Run ("click Btn_Resume");
 		Assert.Equal (1, Time.timeScale);
-		PlayArea level = PlayArea.mYScript;
+		PlayArea level = PlayArea.myScript;
 		Run ("frames 50", "click Btn_Pause", "frames 60", "click Btn_Retry", "frames 1");
-		Assert.NotSame (level, PlayArea.mYScript);
+		Assert.NotSame (level, PlayArea.myScript);
 		Assert.Equal ("City_Theme", Application.loadedLevelName);
 		Assert.Equal (1, Time.timeScale);
 		Run ("click Panel_Task", "key Escape 1", "frames 60", "click Btn_Home");
@@ -85,10 +85,10 @@ public class ControlTests : GameTest
 	public void PauseMenuButtonsIgnoreTapsUntilFadedIn ()
 	{
 		StartCityMission ();
-		PlayArea level = PlayArea.mYScript;
+		PlayArea level = PlayArea.myScript;
 		Run ("key Escape 1", "click Btn_Resume", "click Btn_Retry", "click Btn_Home");
 		Assert.Equal (UiPage.PausePage, Page);
-		Assert.Same (level, PlayArea.mYScript);
+		Assert.Same (level, PlayArea.myScript);
 	}
 
 	[Fact]
@@ -98,7 +98,7 @@ public class ControlTests : GameTest
 		Run ("frames 1");
 		Assert.True (Find ("camera_text").guiTexture.enabled);
 		Run ("click Panel_Task", "click Btn_Pause");
-		Assert.False (PlayArea.mYScript.Is_GameStarted);
+		Assert.False (PlayArea.myScript.Is_GameStarted);
 		Assert.Equal (UiPage.IngamePage, Page);
 		Run ("click Btn_Cam", "click Btn_Cam", "click Btn_Cam", "click Btn_Cam");
 		Assert.False (Find ("camera_text").guiTexture.enabled);

@@ -22,7 +22,7 @@ public class LevelTests : GameTest
 		Assert.Equal (0.5f, Alpha ("Tex_Hydrant"));
 		Assert.Equal ("Destroy 2X Hydrants", Text ("Text_Hydrant"));
 		Run ("click Panel_Task");
-		Assert.True (PlayArea.mYScript.Is_GameStarted);
+		Assert.True (PlayArea.myScript.Is_GameStarted);
 		Assert.Null (Find ("Panel_Task"));
 		Assert.Equal ("0 / 2", Text ("trayCountValues0"));
 		Assert.Equal ("Tex_Hydrant", Find ("trayTextures0").guiTexture.texture.name);
@@ -108,7 +108,7 @@ public class LevelTests : GameTest
 		Assert.Equal ("Destroy\n3X Hydrants", Text ("Text_Hydrant"));
 		Run ("click Panel_Task", "frames 3150", "click Btn_Retry_LF", "frames 3");
 		Assert.Equal (2, CityTaskScript.myScript.CurrentLevel);
-		Assert.False (PlayArea.mYScript.Is_GameStarted);
+		Assert.False (PlayArea.myScript.Is_GameStarted);
 		Assert.Equal ("Destroy\n3X Hydrants", Text ("Text_Hydrant"));
 		Run ("click Panel_Task", "frames 3150", "click Btn_Home_LF", "frames 1");
 		Assert.Equal ("Menu", Application.loadedLevelName);
