@@ -16,12 +16,12 @@ public class PeopleRunning : MonoBehaviour
 	void Update () 
 	{
 		if(Is_MoveFront == true)
-		ForawardMove ();
+		ForwardMove ();
 		else if(Is_MoveBack == true)
 		BackwardMove ();
 	}
 
-	void ForawardMove ()
+	void ForwardMove ()
 	{
 		// At 2 units per second, 30 seconds forward covers 60 local units and 10 seconds back
 		// covers 20.

@@ -509,19 +509,19 @@ public class PlayArea : MonoBehaviour
 		iTween.MoveTo (Btn_Share.gameObject, iTween.Hash ("x", 0.02, "time", 0.25f, "islocal", true, "delay", 0.8, "easetype", iTween.EaseType.linear));
 		iTween.MoveTo (Btn_RateUs.gameObject, iTween.Hash ("x", 0.02, "time", 0.25f, "islocal", true, "delay", 0.8, "easetype", iTween.EaseType.linear));
 
-		Invoke ("levelConpleteAdd", 0.9f);
+		Invoke ("levelCompleteAd", 0.9f);
 	}
 
 
 
 
-	void levelConpleteAdd ()
+	void levelCompleteAd ()
 	{
 		gameConfigs.mee.runActions (gameConfigs.LEVELCOMPLETE_page);
 		print ("Level Complete Ad Here");
 		
 	}
-	void levelFailAdd ()
+	void levelFailAd ()
 	{
 
 		gameConfigs.mee.runActions (gameConfigs.LEVELFAIL_page);
@@ -588,7 +588,7 @@ public class PlayArea : MonoBehaviour
 		
 		Invoke ("LFBtnsAnimIn", 0.7f);
 		
-		Invoke ("levelFailAdd", 0.7f);
+		Invoke ("levelFailAd", 0.7f);
 	}
 
 	private void LFBtnsAnimIn ()
@@ -647,7 +647,7 @@ public class PlayArea : MonoBehaviour
 		
 		Invoke ("LFBtnsAnimIn", 0.7f);
 		
-		Invoke ("levelFailAdd", 0.7f);
+		Invoke ("levelFailAd", 0.7f);
 	}
 	#region Functions Called
 

@@ -30,16 +30,16 @@ public class Sound_RS : MonoBehaviour {
 	void Update () {
 		
 		if(Input.GetMouseButtonDown(0)){
-			MovementControl(Input.mousePosition);
+			ButtonEventDown(Input.mousePosition);
 		}
 		if(Input.GetMouseButtonUp(0)){
-			MovementControl2(Input.mousePosition);
+			ButtonEventUp(Input.mousePosition);
 		}
 		
 	}
 	
 	
-	void MovementControl (Vector2 position) {
+	void ButtonEventDown (Vector2 position) {
 			
 		
 		if(Sound_Btn.GetScreenRect().Contains(position)){
@@ -47,7 +47,7 @@ public class Sound_RS : MonoBehaviour {
 		}
 	}
 	
-	void MovementControl2 (Vector2 position) {
+	void ButtonEventUp (Vector2 position) {
 			
 		
 		// Toggles only when both the press and the release land on the button.

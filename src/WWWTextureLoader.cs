@@ -21,10 +21,10 @@ public class WWWTextureLoader : MonoBehaviour {
 		_url = url;
 		// The coroutine waits for the download, so handlers added right after this call still get
 		// the result.
-		StartCoroutine(LoadCoroutin());
+		StartCoroutine(LoadCoroutine());
 	}
 
-	IEnumerator LoadCoroutin() {
+	IEnumerator LoadCoroutine() {
 		WWW www = new WWW(_url);
 		yield return www;
 		
