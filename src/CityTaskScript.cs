@@ -68,7 +68,7 @@ public class CityTaskScript : MonoBehaviour {
 	public int TargetCountDone;
 	/// <summary>
 	/// Indices 0 to 4 are the hydrant, box, tree, mailbox and trailer icons. Indices 5 to 9 are the
-	/// vehicle, street light, people, dumpster and electric pole icons, as used by trayElemets.
+	/// vehicle, street light, people, dumpster and electric pole icons, as used by trayElements.
 	/// </summary>
 	public Texture2D[] targetsTextures=new Texture2D[10]; //there we will be having the array of texture according to the image..
 
@@ -115,7 +115,7 @@ public class CityTaskScript : MonoBehaviour {
 	{
 
 		for(int i=0;i<5;i++){
-			// Nulling all five first is needed because trayElemets only writes the slots the
+			// Nulling all five first is needed because trayElements only writes the slots the
 			// current level uses.
 			trayTextures[i].GetComponent<GUITexture>().texture=null;
 		}
@@ -178,7 +178,7 @@ public class CityTaskScript : MonoBehaviour {
 	/// level. The destroyed counts are read from DinoCollider.myScript, so that instance must
 	/// exist. Calling this again refreshes the counters.
 	/// </summary>
-	public void trayElemets()
+	public void trayElements()
 	{
 		// Levels 1 to 5 and 11 to 15 use the first five kinds with icons 0 to 4. Levels 6 to 10
 		// and 16 to 25 use the last five with icons 5 to 9. A level not listed here changes
@@ -988,6 +988,6 @@ public class CityTaskScript : MonoBehaviour {
 
 // This runs last so the tray shows the required counts that were just assigned. For a level
 // outside 1 to 25, the tray keeps its previous contents.
-trayElemets ();
+trayElements ();
 	}
 }

@@ -73,7 +73,7 @@ public class DinoCollider : MonoBehaviour {
 				print("Count  Hydrant : " + Count_Hydrant);
 			}
 			// Runs on every hit with this tag, first hit or not.
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -89,7 +89,7 @@ public class DinoCollider : MonoBehaviour {
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 		}
 
 	
@@ -114,7 +114,7 @@ public class DinoCollider : MonoBehaviour {
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -128,7 +128,7 @@ public class DinoCollider : MonoBehaviour {
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -145,7 +145,7 @@ public class DinoCollider : MonoBehaviour {
 				}
 			
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -162,7 +162,7 @@ public class DinoCollider : MonoBehaviour {
 				}
 			
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -179,7 +179,7 @@ public class DinoCollider : MonoBehaviour {
 			
 			
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -194,7 +194,7 @@ public class DinoCollider : MonoBehaviour {
 				}
 			
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -209,7 +209,7 @@ public class DinoCollider : MonoBehaviour {
 				}
 
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 		}
 
@@ -228,7 +228,7 @@ public class DinoCollider : MonoBehaviour {
 				}
 			
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 		}
@@ -267,7 +267,7 @@ public class DinoCollider : MonoBehaviour {
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 		}
 		if((Obj.gameObject.tag == "RoadBarrier")){
@@ -342,7 +342,7 @@ public class DinoCollider : MonoBehaviour {
 					CityTaskScript.myScript.TargetCountDone ++ ;
 				}
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 		}
 		if((Obj.gameObject.tag == "VehicleOld")){
@@ -393,7 +393,7 @@ public class DinoCollider : MonoBehaviour {
 
 
 			}
-			CityTaskScript.myScript.trayElemets();
+			CityTaskScript.myScript.trayElements();
 
 
 

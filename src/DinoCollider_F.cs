@@ -88,7 +88,7 @@ public class DinoCollider_F : MonoBehaviour {
 
 
 				Obj.gameObject.tag = "SecondHit";
-				ForestTaskScript.myScript.trayElemets();
+				ForestTaskScript.myScript.trayElements();
 			}
 		}
 
@@ -114,7 +114,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 			}
 			Obj.gameObject.tag = "SecondHit";
-			ForestTaskScript.myScript.trayElemets();
+			ForestTaskScript.myScript.trayElements();
 		}
 
 		if(Obj.gameObject.tag == "Zebra")
@@ -136,7 +136,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 			}
 			Obj.gameObject.tag = "SecondHit";
-			ForestTaskScript.myScript.trayElemets();
+			ForestTaskScript.myScript.trayElements();
 		}
 
 		if(Obj.gameObject.tag == "Sheep")
@@ -156,7 +156,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 			}
 			Obj.gameObject.tag = "SecondHit";
-			ForestTaskScript.myScript.trayElemets();				
+			ForestTaskScript.myScript.trayElements();				
 		}
 
 		// Objects without a Rigidbody score and get one through ForceObj. Objects that already
@@ -178,7 +178,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				
 				ForceObj(50, Obj.gameObject);
-				ForestTaskScript.myScript.trayElemets();
+				ForestTaskScript.myScript.trayElements();
 			}
 			else
 			{
@@ -196,7 +196,7 @@ public class DinoCollider_F : MonoBehaviour {
 					}
 				}
 				Obj.gameObject.tag = "SecondHit";
-				ForestTaskScript.myScript.trayElemets();	
+				ForestTaskScript.myScript.trayElements();	
 			}
 		}
 
@@ -217,7 +217,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				
 				ForceObj(50, Obj.gameObject);
-				ForestTaskScript.myScript.trayElemets();
+				ForestTaskScript.myScript.trayElements();
 			}
 			else
 			{
@@ -237,7 +237,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				Obj.gameObject.tag = "SecondHit";
 				print ("This is");
-				ForestTaskScript.myScript.trayElemets();	
+				ForestTaskScript.myScript.trayElements();	
 			}
 		}
 
@@ -258,7 +258,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				
 				ForceObj(50, Obj.gameObject);
-				ForestTaskScript.myScript.trayElemets();
+				ForestTaskScript.myScript.trayElements();
 			}
 			else
 			{
@@ -278,7 +278,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				Obj.gameObject.tag = "SecondHit";
 				print ("This is");
-				ForestTaskScript.myScript.trayElemets();	
+				ForestTaskScript.myScript.trayElements();	
 			}
 		}
 
@@ -301,7 +301,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				
 				ForceObj(50, Obj.gameObject);
-				ForestTaskScript.myScript.trayElemets();
+				ForestTaskScript.myScript.trayElements();
 			}
 			else
 			{
@@ -321,7 +321,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 				Obj.gameObject.tag = "SecondHit";
 				print ("This is");
-				ForestTaskScript.myScript.trayElemets();	
+				ForestTaskScript.myScript.trayElements();	
 			}
 		}
 
@@ -344,7 +344,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 			}
 			Obj.gameObject.tag = "SecondHit";
-			ForestTaskScript.myScript.trayElemets();
+			ForestTaskScript.myScript.trayElements();
 		}
 
 		if(Obj.gameObject.tag == "Cow")
@@ -364,7 +364,7 @@ public class DinoCollider_F : MonoBehaviour {
 				}
 			}
 			Obj.gameObject.tag = "SecondHit";
-			ForestTaskScript.myScript.trayElemets();
+			ForestTaskScript.myScript.trayElements();
 		}
 		// An object tagged earlier, or just now, that has no Rigidbody stops colliding with the
 		// dinosaur and is flung.

@@ -3,7 +3,7 @@
  * instance through the static field so other scripts can reach it. TaskIn reloads the level, fades
  * in the panel and calls AssignTask, which writes the time limit into the shared game timer and
  * fills the per-target goal counts. TaskOut then hides every goal icon and label and calls
- * trayElemets to show kills against those goals. Because the tray reads the Count_ fields, TaskIn
+ * trayElements to show kills against those goals. Because the tray reads the Count_ fields, TaskIn
  * must run before TaskOut for a level, or the tray shows zero or leftover targets.
  */
 using UnityEngine;
@@ -20,7 +20,7 @@ public class ForestTaskScript : MonoBehaviour
 	public GUITexture BlackPng;
 
 	/// <summary>
-	/// Level number 1 to 10 that picks the branch in AssignTask and the case in trayElemets. Any
+	/// Level number 1 to 10 that picks the branch in AssignTask and the case in trayElements. Any
 	/// other value, such as 0 when the saved key is absent, matches neither, so no goals are set
 	/// and the cleared tray stays empty.
 	/// </summary>
@@ -59,7 +59,7 @@ public class ForestTaskScript : MonoBehaviour
 	public int TargetCountDone = 0;
 
 	/// <summary>
-	/// Tray icons. trayElemets uses indices 0 to 4 for levels 1 to 5 and indices 5 to 9 for levels
+	/// Tray icons. trayElements uses indices 0 to 4 for levels 1 to 5 and indices 5 to 9 for levels
 	/// 6 to 10.
 	/// </summary>
 	public Texture2D[] targetsTextures = new Texture2D[10];
@@ -101,7 +101,7 @@ public class ForestTaskScript : MonoBehaviour
 	/// </summary>
 	public void TaskIn ()
 	{
-		// Blanks every tray icon first, because trayElemets fills only the slots the level uses.
+		// Blanks every tray icon first, because trayElements fills only the slots the level uses.
 		// Going from level 5 (five slots) to level 6 (one slot) would otherwise leave four old
 		// icons showing.
 		for (int i=0; i<5; i++) {
@@ -161,14 +161,14 @@ public class ForestTaskScript : MonoBehaviour
 		BlackPng.guiTexture.color = new Color (0.5f, 0.5f, 0.5f, 0f);
 
 		// Runs last, after the goal display is hidden, so the tray replaces it.
-		trayElemets ();
+		trayElements ();
 	}
 
 	/// <summary>
 	/// Writes "kills / target" into the tray for each target of the current level. Kills come from
 	/// DinoCollider_F.myScript and targets from this script's Count_ fields.
 	/// </summary>
-	public void trayElemets ()
+	public void trayElements ()
 	{
 
 		switch (CurrentLevel) {
