@@ -70,7 +70,6 @@ public class DinoCollider_F : MonoBehaviour {
 				ScoreInGame += 5;
 				Count_Tree += 1;
 				ForceObj(50, Obj.gameObject);
-				Text_ScoreInGame.text = ScoreInGame.ToString();
 
 				// Targets are counted only while the kind's count stays within its target, so
 				// TargetCountDone rises by at most the target. For example, a target of 3 and 5
@@ -108,7 +107,6 @@ public class DinoCollider_F : MonoBehaviour {
 					ForestTaskScript.myScript.TargetCountDone += 1;
 					print ("This is");
 
-					Text_ScoreInGame.text = ScoreInGame.ToString();
 
 					TargetCheck();
 				}
@@ -130,7 +128,6 @@ public class DinoCollider_F : MonoBehaviour {
 					ForestTaskScript.myScript.TargetCountDone += 1;
 					print ("This is");
 
-					Text_ScoreInGame.text = ScoreInGame.ToString();
 					
 					TargetCheck();
 				}
@@ -150,7 +147,6 @@ public class DinoCollider_F : MonoBehaviour {
 				if(Count_Sheep <= ForestTaskScript.myScript.Count_Sheep)
 				{
 					ForestTaskScript.myScript.TargetCountDone += 1;
-					Text_ScoreInGame.text = ScoreInGame.ToString();
 
 					TargetCheck();
 				}
@@ -172,7 +168,6 @@ public class DinoCollider_F : MonoBehaviour {
 					if(Count_Prasaaurolophs <= ForestTaskScript.myScript.Count_Prasaaurolophs)
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -191,7 +186,6 @@ public class DinoCollider_F : MonoBehaviour {
 					if(Count_Prasaaurolophs <= ForestTaskScript.myScript.Count_Prasaaurolophs)
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -211,7 +205,6 @@ public class DinoCollider_F : MonoBehaviour {
 					if(Count_Ankylosaurus <= ForestTaskScript.myScript.Count_Ankylosaurus)
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -231,7 +224,6 @@ public class DinoCollider_F : MonoBehaviour {
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
 						print ("This is");
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -252,7 +244,6 @@ public class DinoCollider_F : MonoBehaviour {
 					if(Count_Stegosaurus <= ForestTaskScript.myScript.Count_Stegosaurus)
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -272,7 +263,6 @@ public class DinoCollider_F : MonoBehaviour {
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
 						print ("This is");
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -295,7 +285,6 @@ public class DinoCollider_F : MonoBehaviour {
 					if(Count_Apatosaurus <= ForestTaskScript.myScript.Count_Apatosaurus)
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -315,7 +304,6 @@ public class DinoCollider_F : MonoBehaviour {
 					{
 						ForestTaskScript.myScript.TargetCountDone += 1;
 						print ("This is");
-						Text_ScoreInGame.text = ScoreInGame.ToString();
 						TargetCheck();
 					}
 				}
@@ -338,7 +326,6 @@ public class DinoCollider_F : MonoBehaviour {
 					ForestTaskScript.myScript.TargetCountDone += 1;
 					print ("This is");
 					
-					Text_ScoreInGame.text = ScoreInGame.ToString();
 					
 					TargetCheck();
 				}
@@ -359,7 +346,6 @@ public class DinoCollider_F : MonoBehaviour {
 				{
 					ForestTaskScript.myScript.TargetCountDone += 1;
 					print ("This is");
-					Text_ScoreInGame.text = ScoreInGame.ToString();
 					TargetCheck();
 				}
 			}
